@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker pinned to enemy9 that turns poders shots into hits and keeps one explosion at a time.
+/// </summary>
+public class balla9 : MonoBehaviour {
+
+	public GameObject explotar;
+	public GameObject explotarbase;
+	private GameObject explota;
+	private float Tiempo;
+	private bool explosiondestruida = true;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		transform.position = new Vector2(enemy9.x,enemy9.y);
+
+		Tiempo = Tiempo + 1 * Time.deltaTime;
+		// Zeroed every second, so an explosion lasts up to one second.
+		if(Tiempo >= 1 && Tiempo < 2)
+		{
+			if(explosiondestruida == false)
+			{
+				Destroy (explota);
+				explosiondestruida = true;
+			}
+			
+			Tiempo = 0;
+		}
+
+	}
+
+	void OnTriggerEnter2D(Collider2D other)
+	{
+		if (other.name == "poders(Clone)") {
+						if (enemy9.salto == false && enemy9.cubrio == false) {
+								enemy9.golpeadopoder = true;
+								Destroy (other.gameObject);
+				// Clearing kameja1 lets controles9 fire again.
+				controles9.kameja1 = false;
+						}
+
+			if (enemy9.cubrio == true) {
+								
+				Destroy (other.gameObject);
+				controles9.kameja1 = false;
+			}
+
+		
+			// This spawns even when a jump let the shot pass.
+			if(explosiondestruida == true){
+				explota = Instantiate(explotar, new Vector3(transform.position.x-1,transform.position.y+2, 0), explotarbase.transform.rotation) as GameObject;
+				explosiondestruida = false;
+			}
+				
+		
+					
+				
+								
+		}
+
+	}
+}

@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// Follows controles1, yet poderr hits set the flags of controles.
+/// </summary>
+public class ballac1 : MonoBehaviour {
+
+	public GameObject explotar;
+	public GameObject explotarbase;
+	private GameObject explota;
+	private float Tiempo;
+	private bool explosiondestruida = true;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		transform.position = new Vector2(controles1.x,controles1.y+2);
+
+		Tiempo = Tiempo + 1 * Time.deltaTime;
+		// Zeroed every second, so an explosion lasts up to one second.
+		if(Tiempo >= 1 && Tiempo < 2)
+		{
+			if(explosiondestruida == false)
+			{
+				Destroy (explota);
+				explosiondestruida = true;
+			}
+			
+			Tiempo = 0;
+		}
+
+	}
+
+	void OnTriggerEnter2D(Collider2D other)
+	{
+		if (other.name == "poderr(Clone)") {
+			// A jumping, unguarded target lets the shot fly on.
+			if (controles.salto == false && controles.cubrio == false) {
+				controles.golpeadopoder = true;
+				Destroy (other.gameObject);
+			}
+			
+			if (controles.cubrio == true) {
+				
+				Destroy (other.gameObject);
+			}
+			
+			
+			// At most one explosion exists at a time.
+			if(explosiondestruida == true){
+				explota = Instantiate(explotar, new Vector3(transform.position.x,transform.position.y, 0), explotarbase.transform.rotation) as GameObject;
+				explosiondestruida = false;
+			}
+			
+			
+			
+			
+			
+		}
+
+	}
+}
