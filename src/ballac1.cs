@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Follows controles1, yet poderr hits set the flags of controles.
+/// Marker held two units above controles1, catching poderr shots.
 /// </summary>
 public class ballac1 : MonoBehaviour {
 
@@ -39,12 +39,12 @@ public class ballac1 : MonoBehaviour {
 	{
 		if (other.name == "poderr(Clone)") {
 			// A jumping, unguarded target lets the shot fly on.
-			if (controles.salto == false && controles.cubrio == false) {
-				controles.golpeadopoder = true;
+			if (controles1.salto == false && controles1.cubrio == false) {
+				controles1.golpeadopoder = true;
 				Destroy (other.gameObject);
 			}
 			
-			if (controles.cubrio == true) {
+			if (controles1.cubrio == true) {
 				
 				Destroy (other.gameObject);
 			}

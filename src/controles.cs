@@ -351,6 +351,7 @@ public class controles : MonoBehaviour {
 				
 				
 				kameja1 = true;
+				kameja = true;
 				
 				poder1 = Instantiate(poderk, new Vector3(transform.position.x+2,transform.position.y+2,0), poderbase.transform.rotation) as GameObject;
 				

@@ -296,6 +296,7 @@ public class controles1 : MonoBehaviour {
 			{
 					animacion.SetBool("kameja",true);
 					kameja1 = true;
+					kameja = true;
 					poder1 = Instantiate(poderk, new Vector3(transform.position.x + 2, transform.position.y + 2, 0), poderbase.transform.rotation) as GameObject;
 					poder1.rigidbody2D.AddForce( new  Vector2(500, 0) );
 				}

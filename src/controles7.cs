@@ -266,6 +266,7 @@ public class controles7 : MonoBehaviour {
 			if(poderSAM==true && kameja1==false){
 				animacion.SetBool("kameja",true);
 				kameja1=true;
+				kameja=true;
 				poder1=((GameObject)Instantiate(poderk, new Vector3(this.transform.position.x+2,this.transform.position.y+2,0), poderbase.transform.rotation));
 				poder1.rigidbody2D.AddForce(new Vector2(500,0));
 			}

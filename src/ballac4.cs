@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker held two units above controles4, catching poderr shots.
+/// </summary>
+public class ballac4 : MonoBehaviour {
+
+	public GameObject explotar;
+	public GameObject explotarbase;
+	private GameObject explota;
+	private float Tiempo;
+	private bool explosiondestruida = true;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		transform.position = new Vector2(controles4.x,controles4.y+2);
+
+		Tiempo = Tiempo + 1 * Time.deltaTime;
+		// Zeroed every second, so an explosion lasts up to one second.
+		if(Tiempo >= 1 && Tiempo < 2)
+		{
+			if(explosiondestruida == false)
+			{
+				Destroy (explota);
+				explosiondestruida = true;
+			}
+			
+			Tiempo = 0;
+		}
+
+	}
+
+	void OnTriggerEnter2D(Collider2D other)
+	{
+		if (other.name == "poderr(Clone)") {
+			// A jumping, unguarded target lets the shot fly on.
+			if (controles4.salto == false && controles4.cubrio == false) {
+				controles4.golpeadopoder = true;
+				Destroy (other.gameObject);
+			}
+			
+			if (controles4.cubrio == true) {
+				
+				Destroy (other.gameObject);
+			}
+			
+			
+			// At most one explosion exists at a time.
+			if(explosiondestruida == true){
+				explota = Instantiate(explotar, new Vector3(transform.position.x,transform.position.y, 0), explotarbase.transform.rotation) as GameObject;
+				explosiondestruida = false;
+			}
+			
+			
+			
+			
+			
+		}
+
+	}
+}
