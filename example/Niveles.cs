@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+// A fight: the player's script, its object's name and its shot; the opponent's; and the markers.
+using Pelea = (System.Type jugador, string nombre, string poder, System.Type enemigo, string nombreEnemigo, string poderEnemigo, System.Type balla, System.Type ballac);
 
 /// <summary>
 /// Builds each level from the real classes in src/, as the engine's scenes did. There are no scenes
@@ -10,27 +13,18 @@ using UnityEngine.UI;
 /// </summary>
 public static class Niveles
 {
-	struct Pelea
-	{
-		public Type jugador, enemigo, balla, ballac;
-		public string nombre, poder, nombreEnemigo, poderEnemigo;
-	}
-
-	static Pelea P(Type jugador, string nombre, string poder, Type enemigo, string nombreEnemigo, string poderEnemigo, Type balla, Type ballac) =>
-		new Pelea { jugador = jugador, nombre = nombre, poder = poder, enemigo = enemigo, nombreEnemigo = nombreEnemigo, poderEnemigo = poderEnemigo, balla = balla, ballac = ballac };
-
 	// The names are those that each script Finds; the shots are those that each marker catches.
 	static readonly Dictionary<int, Pelea> peleas = new Dictionary<int, Pelea>
 	{
-		[1] = P(typeof(controles), "robot1", "poderr", typeof(enemy), "Troll", "podert", typeof(balla), typeof(ballac)),
-		[2] = P(typeof(controles1), "samuzai_animation_ok", "poders", typeof(enemy1), "robot1", "poderr", typeof(balla1), typeof(ballac1)),
-		[3] = P(typeof(controles3), "Troll", "podert", typeof(enemy3), "samuzai", "poders", typeof(balla3), typeof(ballac3)),
-		[4] = P(typeof(controles6), "samuzai", "poders", typeof(enemy6), "Troll", "podert", typeof(balla6), typeof(balla6c)),
-		[5] = P(typeof(controles5), "robot1", "poderr", typeof(enemy5), "samuzai", "poders", typeof(balla5), typeof(ballac5)),
-		[6] = P(typeof(controles4), "Troll", "podert", typeof(enemy4), "robot1", "poderr", typeof(balla4), typeof(ballac4)),
-		[9] = P(typeof(controles7), "robot1", "poderr", typeof(enemy7), "robot2", "podert", typeof(balla7), typeof(ballac7)),
-		[10] = P(typeof(controles8), "Troll", "podert", typeof(enemy8), "robot2", "poderr", typeof(balla8), typeof(ballac8)),
-		[11] = P(typeof(controles9), "samuzai", "poders", typeof(enemy9), "robot2", "poderr", typeof(balla9), typeof(ballac9)),
+		[1] = (typeof(controles), "robot1", "poderr", typeof(enemy), "Troll", "podert", typeof(balla), typeof(ballac)),
+		[2] = (typeof(controles1), "samuzai_animation_ok", "poders", typeof(enemy1), "robot1", "poderr", typeof(balla1), typeof(ballac1)),
+		[3] = (typeof(controles3), "Troll", "podert", typeof(enemy3), "samuzai", "poders", typeof(balla3), typeof(ballac3)),
+		[4] = (typeof(controles6), "samuzai", "poders", typeof(enemy6), "Troll", "podert", typeof(balla6), typeof(balla6c)),
+		[5] = (typeof(controles5), "robot1", "poderr", typeof(enemy5), "samuzai", "poders", typeof(balla5), typeof(ballac5)),
+		[6] = (typeof(controles4), "Troll", "podert", typeof(enemy4), "robot1", "poderr", typeof(balla4), typeof(ballac4)),
+		[9] = (typeof(controles7), "robot1", "poderr", typeof(enemy7), "robot2", "podert", typeof(balla7), typeof(ballac7)),
+		[10] = (typeof(controles8), "Troll", "podert", typeof(enemy8), "robot2", "poderr", typeof(balla8), typeof(ballac8)),
+		[11] = (typeof(controles9), "samuzai", "poders", typeof(enemy9), "robot2", "poderr", typeof(balla9), typeof(ballac9)),
 	};
 
 	// The buttons that the player scripts read, in a row below the arena.
@@ -55,13 +49,10 @@ public static class Niveles
 			Arena(peleas[nivel], campos);
 
 		// The scripts' public fields, set by name as a scene sets them.
-		foreach (var objeto in Scene.Objects)
-		{
-			var script = objeto.GetComponent<MonoBehaviour>();
-			foreach (var campo in script?.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance) ?? new FieldInfo[0])
+		foreach (var script in Scene.Objects.Select(o => o.GetComponent<MonoBehaviour>()).Where(s => s != null))
+			foreach (var campo in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 				if (campo.FieldType == typeof(GameObject) && campos.TryGetValue(campo.Name, out var valor))
 					campo.SetValue(script, valor);
-		}
 	}
 
 	static void Arena(Pelea pelea, Dictionary<string, GameObject> campos)
