@@ -27,6 +27,10 @@ public static class Niveles
 		[11] = (typeof(controles9), "samuzai", "poders", typeof(enemy9), "robot2", "poderr", typeof(balla9), typeof(ballac9)),
 	};
 
+	// Units a second, for every walk, and the seconds that a walk clip lasts.
+	const float Paso = 3;
+	const float Clip = 1;
+
 	// The buttons that the player scripts read, in a row below the arena.
 	static readonly string[] botones = { "botoncubrir", "botoncaminar", "botonsaltar", "botonatras", "bpatadaabajo", "botonbloquear", "botonpuño", "botonataquee", "botonpoder" };
 
@@ -57,9 +61,16 @@ public static class Niveles
 
 	static void Arena(Pelea pelea, Dictionary<string, GameObject> campos)
 	{
-		// The player on the left and the opponent on the right, close enough to fight at once.
-		Objeto(pelea.nombre, -1, -1, pelea.jugador, typeof(Animator));
-		Objeto(pelea.nombreEnemigo, 2, -1, pelea.enemigo, typeof(Animator));
+		// The player on the left and the opponent on the right, close enough to fight at once. Each
+		// walks as its walk clip's root motion moved it, from the bool that starts the clip to the
+		// clip's end or later while the bool is on: the player forward on "camina" ("adelante" for
+		// the Troll) and back on "atras", the opponent forward on "camina" or "adelante".
+		var jugador = Objeto(pelea.nombre, -1, -1, pelea.jugador, typeof(Animator)).GetComponent<Animator>();
+		var enemigo = Objeto(pelea.nombreEnemigo, 2, -1, pelea.enemigo, typeof(Animator)).GetComponent<Animator>();
+		jugador.walkSpeeds["camina"] = jugador.walkSpeeds["adelante"] = Paso;
+		jugador.walkSpeeds["atras"] = -Paso;
+		enemigo.walkSpeeds["camina"] = enemigo.walkSpeeds["adelante"] = -Paso;
+		jugador.walkLength = enemigo.walkLength = Clip;
 		// Markers follow their fighters; they are tall enough to meet shots at the height fired.
 		Caja(Objeto(pelea.balla.Name, 2, -1, pelea.balla), 1, 10);
 		Caja(Objeto(pelea.ballac.Name, -1, 1, pelea.ballac), 1, 10);

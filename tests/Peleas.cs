@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -50,22 +51,37 @@ public class Peleas : Prueba
 		Assert.InRange(decimas - caida, 50, 52);
 	}
 
+	// The walk and back buttons walk the player right and left; no other button moves it.
 	[Theory]
-	[InlineData("botoncubrir", "ataque", "golpe")]
-	[InlineData("botoncaminar", "camina", null)]
-	[InlineData("botonsaltar", "brinca", "salto")]
-	[InlineData("botonatras", "atras", null)]
-	[InlineData("bpatadaabajo", "patadaabajo2", "patadaabajo")]
-	[InlineData("botonbloquear", "cubrir", "cubrio")]
-	[InlineData("botonpuño", "puñoarriba", "patadaabajo")]
-	[InlineData("botonataquee", "especial", "golpe")]
-	[InlineData("botonpoder", "kameja", "kameja1")]
-	public void CadaBotonPoneSuPoseYSuMarca(string boton, string pose, string marca)
+	[InlineData("botoncubrir", "ataque", "golpe", 0)]
+	[InlineData("botoncaminar", "camina", null, 1)]
+	[InlineData("botonsaltar", "brinca", "salto", 0)]
+	[InlineData("botonatras", "atras", null, -1)]
+	[InlineData("bpatadaabajo", "patadaabajo2", "patadaabajo", 0)]
+	[InlineData("botonbloquear", "cubrir", "cubrio", 0)]
+	[InlineData("botonpuño", "puñoarriba", "patadaabajo", 0)]
+	[InlineData("botonataquee", "especial", "golpe", 0)]
+	[InlineData("botonpoder", "kameja", "kameja1", 0)]
+	public void CadaBotonPoneSuPoseYSuMarca(string boton, string pose, string marca, int sentido)
 	{
 		Empezar(1);
 		Clic(boton);
 		Assert.Contains(pose, Pose("robot1"));
 		if (marca != null)
 			Assert.True((bool)typeof(controles).GetField(marca).GetValue(null));
+		juego.Esperar(0.5f);
+		Assert.Equal(sentido, Math.Sign(Objeto("robot1").transform.position.x + 1));
+	}
+
+	// Level 3: a special sends samuzai 4 back, out of reach; it walks back and can be kicked again.
+	[Fact]
+	public void UnRivalEchadoAtrasVuelveYSePuedeGolpearOtraVez()
+	{
+		Empezar(3);
+		Clic("botonataquee");
+		Assert.Equal(6, Objeto("samuzai").transform.position.x);
+		Hasta(() => Objeto("samuzai").transform.position.x - Objeto("Troll").transform.position.x < 4, 10);
+		int vida = vidaenemy.cadena;
+		Hasta(() => vidaenemy.cadena != vida, 5, () => Input.Click(Objeto("bpatadaabajo").transform.position));
 	}
 }

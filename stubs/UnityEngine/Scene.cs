@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's level and frame loop. The host puts a level's objects here and
 // runs the frames: Start once on each behaviour before its first Update; bodies move; trigger
-// messages go out for boxes that start to overlap; Update; OnGUI; destroyed objects leave the level.
+// messages go out for boxes that start to overlap; Update; animators walk; OnGUI; destroyed objects
+// leave the level.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -48,6 +49,8 @@ namespace UnityEngine
 			Triggers(frame);
 			foreach (var behaviour in behaviours)
 				Send(behaviour, "Update");
+			foreach (var animator in frame.SelectMany(o => o.components.OfType<Animator>()))
+				animator.Walk(deltaTime);
 			foreach (var behaviour in behaviours)
 				Send(behaviour, "OnGUI");
 

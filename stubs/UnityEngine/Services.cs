@@ -56,19 +56,49 @@ namespace UnityEngine
 		public Vector3 ScreenToWorldPoint(Vector3 position) => position;
 	}
 
-	// Keeps each named bool, so that the host can show the pose.
+	// Keeps each named bool, so that the host can show the pose. There are no clips: in place of a
+	// walk clip's root motion, the object moves along x while a bool that the host names is on, and
+	// to the end of the clip that the bool started.
 	public class Animator : Component
 	{
 		Dictionary<string, bool> bools = new Dictionary<string, bool>();
+		Dictionary<string, float> clipsLeft = new Dictionary<string, float>();
 
-		public void SetBool(string name, bool value) => bools[name] = value;
+		// Units a second along x, by the name of the bool that starts the walk clip.
+		public Dictionary<string, float> walkSpeeds = new Dictionary<string, float>();
+
+		// Seconds that a walk clip lasts.
+		public float walkLength;
+
+		public void SetBool(string name, bool value)
+		{
+			if (value && !bools.GetValueOrDefault(name) && walkSpeeds.ContainsKey(name))
+				clipsLeft[name] = walkLength;
+			bools[name] = value;
+		}
 
 		public IEnumerable<string> trueBools => bools.Where(b => b.Value).Select(b => b.Key);
+
+		// The animation step of a frame.
+		internal void Walk(float deltaTime)
+		{
+			foreach (var walk in walkSpeeds)
+			{
+				var left = clipsLeft.GetValueOrDefault(walk.Key);
+				if (!bools.GetValueOrDefault(walk.Key) && left <= 0)
+					continue;
+				clipsLeft[walk.Key] = left - deltaTime;
+				var position = transform.position;
+				transform.position = new Vector3(position.x + walk.Value * deltaTime, position.y, position.z);
+			}
+		}
 
 		internal override Component Copy()
 		{
 			var copy = (Animator)base.Copy();
 			copy.bools = new Dictionary<string, bool>(bools);
+			copy.clipsLeft = new Dictionary<string, float>(clipsLeft);
+			copy.walkSpeeds = new Dictionary<string, float>(walkSpeeds);
 			return copy;
 		}
 	}
