@@ -200,6 +200,8 @@ public class controles : MonoBehaviour {
 								cubrio = false;
 								salto = false;
 								golpesimple = false;
+								golpeadopoder = false;
+								caido = false;
 					
 						}
 
@@ -326,7 +328,7 @@ public class controles : MonoBehaviour {
 			
 			if (presionobotonpuño == true && golpe == false) {
 				animacion.SetBool ("puñoarriba", true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			
 			

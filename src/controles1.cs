@@ -115,8 +115,8 @@ public class controles1 : MonoBehaviour {
 				 // hit flags below are checked.
 				 tocandopantalla();
 					
-				// A projectile hit costs 3 health; while blocking the flag stays set and is
-				// applied once cubrio clears.
+				// A projectile hit costs 3 health; while blocking the flag stays set until the
+				// one-second reset clears it with cubrio.
 				if(golpeadopoder)
 			{
 					if(!cubrio){
@@ -177,6 +177,8 @@ public class controles1 : MonoBehaviour {
 					cubrio = false;
 					salto = false;
 					golpesimple = false;
+					golpeadopoder = false;
+					caido = false;
 				}
 			}
 			else{
@@ -282,7 +284,7 @@ public class controles1 : MonoBehaviour {
 //puñetazo arriba
 				if(presionoespecial & !golpe){
 					animacion.SetBool("puñoarriba",true);
-					patadaabajo = true;
+					golpe = true;
 				}
 //especial
 				if(presionocargaadelante & !golpe)

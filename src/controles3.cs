@@ -175,6 +175,8 @@ public class controles3 : MonoBehaviour {
 					cubrio = false;
 					salto = false;
 					golpesimple = false;
+					golpeadopoder = false;
+					caido = false;
 				}
 			}
 			else{
@@ -279,7 +281,7 @@ public class controles3 : MonoBehaviour {
 //puñetazo
 				if(presionoespecial & !golpe){
 					animacion.SetBool("puño",true);
-					patadaabajo = true;
+					golpe = true;
 				}
 //especial
 				if(presionocargaadelante & !golpe)

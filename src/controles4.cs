@@ -173,6 +173,8 @@ public class controles4 : MonoBehaviour {
 					cubrio = false;
 					salto = false;
 					golpesimple = false;
+					golpeadopoder = false;
+					caido = false;
 				}
 			}
 			else{
@@ -276,7 +278,7 @@ public class controles4 : MonoBehaviour {
 //puñetazo
 				if(presionoespecial & !golpe){
 					animacion.SetBool("puño",true);
-					patadaabajo = true;
+					golpe = true;
 				}
 //especial
 				if(presionocargaadelante & !golpe)

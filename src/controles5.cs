@@ -171,6 +171,8 @@ public class controles5 : MonoBehaviour {
 		cubrio=false;
 		salto=false;
 		golpesimple=false;
+		golpeadopoder=false;
+		caido=false;
 		
 	}
 
@@ -274,7 +276,7 @@ public class controles5 : MonoBehaviour {
 			if (puñasamx==true && golpe==false){
 				
 				animacion.SetBool("puñoarriba",true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			if (ataquenosam==true && golpe==false){
 				

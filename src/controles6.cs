@@ -155,6 +155,8 @@ public class controles6 : MonoBehaviour {
 		cubrio=false;
 		salto=false;
 		golpesimple=false;
+		golpeadopoder=false;
+		caido=false;
 		
 	}
 
@@ -256,7 +258,7 @@ public class controles6 : MonoBehaviour {
 			if (puñasamx==true && golpe==false){
 				
 				animacion.SetBool("puñoarriba",true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			if (ataquenosam==true && golpe==false){
 				

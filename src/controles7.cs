@@ -154,6 +154,8 @@ public class controles7 : MonoBehaviour {
 		cubrio=false;
 		salto=false;
 		golpesimple=false;
+		golpeadopoder=false;
+		caido=false;
 		
 	}
 
@@ -254,7 +256,7 @@ public class controles7 : MonoBehaviour {
 			if (puñasamx==true && golpe==false){
 				
 				animacion.SetBool("puñoarriba",true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			if (ataquenosam==true && golpe==false){
 				

@@ -104,7 +104,7 @@ public class controles8 : MonoBehaviour {
 				}
 				tocandopantalla ();
 				// Damage flags are set by other scripts and consumed here. Blocking (cubrio) skips
-				// the damage and also leaves the flag set until the one-second reset.
+				// the damage and also leaves the flag set until the one-second reset clears it.
 				if (golpeadopoder&&!cubrio) {
 					animacion.SetBool ("golpeado", true);
 					golpeadopoder=false;
@@ -161,6 +161,8 @@ public class controles8 : MonoBehaviour {
 					cubrio=false;
 					salto=false;
 					golpesimple=false;
+					golpeadopoder=false;
+					caido=false;
 				}
 			}else{
 				//victoria
@@ -272,11 +274,9 @@ public class controles8 : MonoBehaviour {
 				cubrio=true;
 			}
 			
-			// This sets patadaabajo rather than golpe, so for the opponent script a punch counts
-			// the same as a low kick.
 			if (toquepuño&&!golpe) {
 				animacion.SetBool ("puño", true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			if (toqueataque&&!golpe) {
 				animacion.SetBool ("especial", true);

@@ -158,6 +158,8 @@ public class controles9 : MonoBehaviour {
 					cubrio=false;
 					salto=false;
 					golpesimple=false;
+					golpeadopoder=false;
+					caido=false;
 				}
 			}else{
 				//victoria
@@ -263,10 +265,9 @@ public class controles9 : MonoBehaviour {
 				cubrio=true;
 			}
 			
-			// The punch reuses the patadaabajo latch, so the opponent takes it as a low-kick hit.
 			if (toquepuño&&!golpe) {
 				animacion.SetBool ("puñoarriba", true);
-				patadaabajo=true;
+				golpe=true;
 			}
 			if (toqueataque&&!golpe) {
 				animacion.SetBool ("especial", true);

@@ -168,10 +168,8 @@ public class enemy : MonoBehaviour {
 				if(dx<4){
 					if(!controles.especial){
 						accion2=Random.value;
-						// The block sets "cubre", but the resets clear "cubrir", so the two names
-						// differ.
 						if(accion2<0.4f){
-							animacion.SetBool ("cubre", true);
+							animacion.SetBool ("cubrir", true);
 							cubrio=true;
 						}
 						/*ataque normal*/
@@ -203,7 +201,7 @@ public class enemy : MonoBehaviour {
 								controles.caido=true;
 							}
 							if(accion3>0.5 && accion3<=0.6){
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio=true;
 							}
 							if(accion3>0.6 && accion3<=0.8){
@@ -225,13 +223,12 @@ public class enemy : MonoBehaviour {
 								adelante=false;
 							}
 							if(accion3>0.8 && accion3<=0.9){
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio=true;
 							}
 						}
 					}else{
 						animacion.SetBool ("atras", true);
-						controles.especial=false;
 						transform.position=new Vector3(transform.position.x+4,transform.position.y,0);
 					}
 				}
@@ -272,7 +269,7 @@ public class enemy : MonoBehaviour {
 					}
 					/*COBIJARSE*/
 					if(accion2<0.5f){
-						animacion.SetBool ("cubre", true);
+						animacion.SetBool ("cubrir", true);
 						cubrio=true;
 					}
 					/*golpe*/
@@ -288,7 +285,7 @@ public class enemy : MonoBehaviour {
 						golpedestruido=false;
 					}
 				}
-				// A low kick or a punch costs 60 life per frame while close and not blocking.
+				// A low kick costs 60 life per frame while close and not blocking.
 				if(dx<4 && controles.patadaabajo&&!cubrio){
 					/*choco*/
 					animacion.SetBool ("noqueado", true);

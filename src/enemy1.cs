@@ -225,10 +225,9 @@ public class enemy1 : MonoBehaviour
 									 }
 					   }
 					   else{
-					    // The player's special is consumed here: the fighter steps back and is
-					    // moved 4 units right.
+					    // The player's special makes the fighter step back, 4 units right; the
+					    // blow below costs it the 20 and clears the special.
 					    animacion.SetBool("atras",true);
-					  controles1.especial=false;						  
 						transform.position=new Vector3(transform.position.x+4,transform.position.y,0);	
 						}
 						}

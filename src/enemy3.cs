@@ -200,19 +200,19 @@ public class enemy3 : MonoBehaviour
 									 }
 					   }
 					   else{
-					    // A player special at close range is answered by a step back of 4 units
-					    // and consumed.
+					    // A player special at close range is answered by a step back of 4 units;
+					    // the blow below costs the 20 and clears it.
 					    animacion.SetBool("atras",true);
-					  controles3.especial=false;						  
 						transform.position=new Vector3(transform.position.x+4,transform.position.y,0);	
 						}
 						}
 						else if(dx>4){								
 								accion4=Random.value;
-						         // Walking here never sets adelante, so walking does not block the
-						         // projectile roll in line 480.
+						         // Walking sets adelante, which blocks the projectile roll below until
+						         // the one second reset.
 						         if(accion4<0.2&&kameja==false&&limite==false){
 								  animacion.SetBool("camina",true);									
+								   adelante=true;
 								 }
 						         if(accion4>=0.2&&accion4<0.6){	
 										animacion.SetBool("camina",false);			

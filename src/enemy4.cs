@@ -209,7 +209,6 @@ public class enemy4 : MonoBehaviour
 					   }
 					   else{
 					    animacion.SetBool("atras",true);
-					  controles4.especial=false;						  
 						transform.position=new Vector3(transform.position.x+4,transform.position.y,0);	
 						}
 						}

@@ -251,7 +251,6 @@ public class enemy5 : MonoBehaviour {
 						// A player special while close sends this fighter back 4 units with no
 						// damage here.
 						animacion.SetBool ("atras", true);
-						controles5.especial = false;
 						transform.position = new Vector3 (transform.position.x + 4, transform.position.y, 0);
 
 					}
@@ -262,6 +261,7 @@ public class enemy5 : MonoBehaviour {
 					accion4 = Random.value;
 					if (accion4 < 0.2f && !kameja && !limite) {
 						animacion.SetBool ("camina", true);
+						adelante = true;
 					}
 
 					if (accion4 >= 0.2f && accion4 < 0.6f) {

@@ -131,8 +131,7 @@ public class enemy6 : MonoBehaviour {
 
 				// timepo de brincar
 				Tiempo = Tiempo + 1 * Time.deltaTime;
-				// Clears triggers once a second; "cubre" is not in this list, so a block pose set
-				// through it stays until set false elsewhere.
+				// Clears triggers once a second.
 				if (Tiempo >= 1 && Tiempo < 2) {
 					animacion.SetBool ("ataque", false);
 					animacion.SetBool ("noqueado", false);
@@ -166,9 +165,7 @@ public class enemy6 : MonoBehaviour {
 					if (!controles6.especial) {
 						accion2 = Random.value;
 						if (accion2 < 0.4f) {
-							// Blocking here uses "cubre", while blast reactions and resets use
-							// "cubrir"; both must exist in the animator.
-							animacion.SetBool ("cubre", true);
+							animacion.SetBool ("cubrir", true);
 
 							cubrio = true;
 						}
@@ -199,7 +196,7 @@ public class enemy6 : MonoBehaviour {
 								controles6.caido = true;
 							}
 							if (accion3 > 0.5 && accion3 <= 0.6) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio = true;
 							}
 							if (accion3 > 0.6 && accion3 <= 0.8) {
@@ -222,17 +219,16 @@ public class enemy6 : MonoBehaviour {
 
 							}
 							if (accion3 > 0.8 && accion3 <= 0.9) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio = true;
 							}
 
 						}
 					}
 						else {
-						// Player special while close pushes this fighter back 4 units without
-						// damage.
+						// Player special while close pushes this fighter back 4 units; the blow
+						// below costs the 20.
 						animacion.SetBool ("atras", true);
-						controles6.especial = false;
 						transform.position = new Vector3 (transform.position.x + 4, transform.position.y, 0);
 
 					}
@@ -274,7 +270,7 @@ public class enemy6 : MonoBehaviour {
 					}
 
 					if (accion2 < 0.5f) {
-						animacion.SetBool ("cubre", true);
+						animacion.SetBool ("cubrir", true);
 						cubrio=true;
 					}
 

@@ -163,9 +163,7 @@ public class enemy7 : MonoBehaviour {
 					if (!controles7.especial) {
 						accion2 = Random.value;
 						if (accion2 < 0.4f) {
-							// Uses "cubre" for blocking here but "cubrir" in resets, so the
-							// animator needs both.
-							animacion.SetBool ("cubre", true);
+							animacion.SetBool ("cubrir", true);
 							cubrio = true;
 						}
 						if (accion2 > 0.4f && accion2 < 0.6f) {
@@ -195,7 +193,7 @@ public class enemy7 : MonoBehaviour {
 								controles7.caido = true;
 							}
 							if (accion3 > 0.5 && accion3 <= 0.6) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio = true;
 							}
 							if (accion3 > 0.6 && accion3 <= 0.8) {
@@ -218,17 +216,16 @@ public class enemy7 : MonoBehaviour {
 
 							}
 							if (accion3 > 0.8 && accion3 <= 0.9) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio = true;
 							}
 
 						}
 					}
 						else {
-						// Player special while close pushes this fighter back 4 units without
-						// damage.
+						// Player special while close pushes this fighter back 4 units; the blow
+						// below costs the 20.
 						animacion.SetBool ("atras", true);
-						controles7.especial = false;
 						transform.position = new Vector3 (transform.position.x + 4, transform.position.y, 0);
 
 					}
@@ -270,7 +267,7 @@ public class enemy7 : MonoBehaviour {
 
 					// Half the player's punches are blocked, cancelling the 10 damage below.
 					if (accion2 < 0.5f) {
-						animacion.SetBool ("cubre", true);
+						animacion.SetBool ("cubrir", true);
 						cubrio=true;
 					}
 

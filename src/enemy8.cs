@@ -168,7 +168,7 @@ public class enemy8 : MonoBehaviour
 						if (!controles8.especial) {
 							accion2 = Random.value;
 							if (accion2 < 0.4f) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio = true;
 							}
 							
@@ -202,7 +202,7 @@ public class enemy8 : MonoBehaviour
 									controles8.caido = true;
 								}
 								if (accion3 > 0.5 && accion3 <= 0.6) {
-									animacion.SetBool ("cubre", true);
+									animacion.SetBool ("cubrir", true);
 									cubrio = true;
 								}
 	
@@ -227,17 +227,16 @@ public class enemy8 : MonoBehaviour
 									adelante = false;
 								}
 								if (accion3 > 0.8 && accion3 <= 0.9) {
-									animacion.SetBool ("cubre", true);
+									animacion.SetBool ("cubrir", true);
 									cubrio = true;
 			
 								}
 			
 							}
 						} else {
-							// A special from the opponent knocks this fighter back 4 units, and
-							// the flag is consumed here.
+							// A special from the opponent knocks this fighter back 4 units; the
+							// blow below consumes the flag.
 							animacion.SetBool ("atras", true);
-							controles8.especial = false;
 							transform.position = new Vector3 (transform.position.x + 4, transform.position.y, 0);
 						}
 					}
@@ -277,7 +276,7 @@ public class enemy8 : MonoBehaviour
 						}
 						//----------------------nuevo--------------------------------------
 						if (accion2 < 0.5f) {
-							animacion.SetBool ("cubre", true);
+							animacion.SetBool ("cubrir", true);
 							cubrio = true;
 						}
 						// cubrio may still be true from an earlier frame, so older guards also

@@ -154,7 +154,7 @@ public class enemy9 : MonoBehaviour
 						if(!controles9.especial){ 
 							accion2 = Random.value; 
 							if (accion2 < 0.4f) {
-								animacion.SetBool ("cubre", true);
+								animacion.SetBool ("cubrir", true);
 								cubrio=true;
 							}
 							
@@ -188,7 +188,7 @@ public class enemy9 : MonoBehaviour
 									controles9.caido = true;
 								}
 								if (accion3 > 0.5 && accion3 <= 0.6) {
-									animacion.SetBool ("cubre", true);
+									animacion.SetBool ("cubrir", true);
 									cubrio=true;
 								}
 	
@@ -213,17 +213,16 @@ public class enemy9 : MonoBehaviour
 									adelante=false;
 								}
 								if (accion3 > 0.8 && accion3 <= 0.9) {
-									animacion.SetBool ("cubre", true);
+									animacion.SetBool ("cubrir", true);
 									cubrio=true;
 			
 								}
 			
 							}
 						}else{
-							// A special from the opponent pushes this fighter back 4 units and
-							// clears the flag.
+							// A special from the opponent pushes this fighter back 4 units; the
+							// blow below clears the flag.
 							animacion.SetBool ("atras", true);
-							controles9.especial = false;
 							transform.position = new Vector3 (transform.position.x+4, transform.position.y, 0);
 						}
 					}
@@ -263,7 +262,7 @@ public class enemy9 : MonoBehaviour
 						}
 						//----------------------nuevo--------------------------------------
 						if (accion2 < 0.5f) {
-							animacion.SetBool ("cubre", true);
+							animacion.SetBool ("cubrir", true);
 							cubrio=true;
 						}
 					if (cubrio == false) {

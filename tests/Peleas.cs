@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -51,6 +52,29 @@ public class Peleas : Prueba
 		Assert.InRange(decimas - caida, 50, 52);
 	}
 
+	// A knockdown that lands while the player blocks costs nothing, then or after the block ends.
+	[Fact]
+	public void UnGolpeCubiertoNoCuestaVidaAlAcabarLaGuardia()
+	{
+		Empezar(1);
+		Hasta(() => controles.caido, 10);
+		int vida = vidacontroles.cadena;
+		Clic("botonbloquear");
+		Hasta(() => !controles.cubrio, 2);
+		juego.Avanzar();
+		Assert.Equal(vida, vidacontroles.cadena);
+	}
+
+	// The opponent's guard ends at its resets, as its other poses do.
+	[Fact]
+	public void LaGuardiaDelRivalSeQuitaEnSusReinicios()
+	{
+		Empezar(1);
+		Func<bool> guardia = () => Pose("Troll").Intersect(new[] { "cubre", "cubrir" }).Any();
+		Hasta(guardia, 2);
+		Hasta(() => !guardia(), 3);
+	}
+
 	// The walk and back buttons walk the player right and left; no other button moves it.
 	[Theory]
 	[InlineData("botoncubrir", "ataque", "golpe", 0)]
@@ -59,7 +83,7 @@ public class Peleas : Prueba
 	[InlineData("botonatras", "atras", null, -1)]
 	[InlineData("bpatadaabajo", "patadaabajo2", "patadaabajo", 0)]
 	[InlineData("botonbloquear", "cubrir", "cubrio", 0)]
-	[InlineData("botonpuño", "puñoarriba", "patadaabajo", 0)]
+	[InlineData("botonpuño", "puñoarriba", "golpe", 0)]
 	[InlineData("botonataquee", "especial", "golpe", 0)]
 	[InlineData("botonpoder", "kameja", "kameja1", 0)]
 	public void CadaBotonPoneSuPoseYSuMarca(string boton, string pose, string marca, int sentido)
@@ -73,13 +97,15 @@ public class Peleas : Prueba
 		Assert.Equal(sentido, Math.Sign(Objeto("robot1").transform.position.x + 1));
 	}
 
-	// Level 3: a special sends samuzai 4 back, out of reach; it walks back and can be kicked again.
+	// Level 3: a special costs samuzai 20 and sends it 4 back, out of reach; it walks back and can
+	// be kicked again.
 	[Fact]
 	public void UnRivalEchadoAtrasVuelveYSePuedeGolpearOtraVez()
 	{
 		Empezar(3);
 		Clic("botonataquee");
 		Assert.Equal(6, Objeto("samuzai").transform.position.x);
+		Assert.InRange(vidaenemy.cadena, 5970, 5980);
 		Hasta(() => Objeto("samuzai").transform.position.x - Objeto("Troll").transform.position.x < 4, 10);
 		int vida = vidaenemy.cadena;
 		Hasta(() => vidaenemy.cadena != vida, 5, () => Input.Click(Objeto("bpatadaabajo").transform.position));
