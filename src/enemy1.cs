@@ -149,7 +149,7 @@ public class enemy1 : MonoBehaviour
 				     if(x>6){
 				         transform.position=new Vector3(6,transform.position.y,0);
 				      }	    
-					xg=(float)positionenemy.transform.position.x;						   
+					xg=positionenemy.transform.position.x;						   
 					// dx is the horizontal gap to the tracked fighter; below 4 counts as close
 					// range and above 4 as far range, while exactly 4 does neither.
 					dx=x-xg;

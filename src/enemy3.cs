@@ -132,7 +132,7 @@ public class enemy3 : MonoBehaviour
 				     if(x>6){
 				         transform.position=new Vector3(6,transform.position.y,0);
 				      }	    
-					xg=(float)positionenemy.transform.position.x;						   
+					xg=positionenemy.transform.position.x;						   
 					dx=x-xg;
 					// Close range is a gap below 4; at exactly 4 neither branch runs.
 					if(dx<4){

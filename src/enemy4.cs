@@ -139,7 +139,7 @@ public class enemy4 : MonoBehaviour
 				     if(x>6){
 				         transform.position=new Vector3(6,transform.position.y,0);
 				      }	    
-					xg=(float)positionenemy.transform.position.x;						   
+					xg=positionenemy.transform.position.x;						   
 					dx=x-xg;
 					// Close range means a gap below 4; exactly 4 matches neither branch.
 					if(dx<4){
