@@ -8,7 +8,7 @@ public class vidaenemy : MonoBehaviour
 	void Start () 
 	{
 		txt=gameObject.GetComponent<Text>();
-		// Starts at 1000, though the enemy scripts then write their own value of 15000.
+		// Starts at 1000; the enemy scripts write their own health here when they are hit.
 		cadena=1000;
 	}
 	
